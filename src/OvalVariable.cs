@@ -4,7 +4,7 @@ using System.Xml;
 namespace XML_Parsar
 {
     /// <summary>
-    /// Holds one item read from an XML "states" section. Type is taken from the element name, and
+    /// Holds one item read from an XML "variables" section. Type is taken from the element name, and
     /// the literal_component text is kept.
     /// </summary>
     class OvalVariable 
@@ -134,9 +134,9 @@ namespace XML_Parsar
         /// <param name="xNode">The XML node.</param>
         public void ImportXmlNode(XmlNode xNode)
         {
-            // As with tests, Type is set only when the parent node is "states", so recursion into
+            // As with tests, Type is set only when the parent node is "variables", so recursion into
             // children does not replace it.
-            if (xNode.ParentNode.Name == "states")
+            if (xNode.ParentNode.Name == "variables")
                 Type = xNode.Name;
 
             // Text nodes have null Attributes. Child attributes go through the same switch, so an
