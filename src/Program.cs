@@ -16,7 +16,7 @@ namespace XML_Parsar
         /// The day and month are not zero-padded. For example, 5 March 2024 gives
         /// "ErrorLogs_Vulner_5-3-2024.txt".
         /// </summary>
-        static string _filename = "ErrorLogs_Vulner_" + DateTime.Now.ToString("dd-M-yyyy") + ".txt";
+        static string _filename = "ErrorLogs_Vulner_" + DateTime.Now.ToString("d-M-yyyy") + ".txt";
 
         public static string ErrorFilePath;
 
