@@ -42,9 +42,10 @@ namespace XML_Parsar
 
             try
             {
-                // Only exceptions thrown while the main form is being constructed are caught and
+                // Exceptions thrown while the main form is being constructed or run are caught and
                 // logged.
                 frmMain MainForm = new frmMain();
+                Application.Run(MainForm);
             }
             catch (Exception e)
             {
