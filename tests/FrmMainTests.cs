@@ -75,6 +75,24 @@ namespace XML_Parsar.Tests
         }
 
         [Fact]
+        public void StartShowsTheMainWindow()
+        {
+            bool shown = false;
+            EventHandler close = (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    shown |= f is frmMain;
+                    f.Close();
+                }
+            };
+            Application.Idle += close;
+            try { typeof(frmMain).Assembly.EntryPoint.Invoke(null, null); }
+            finally { Application.Idle -= close; }
+            Assert.True(shown);
+        }
+
+        [Fact]
         public void UnreadableFileIsLoggedAndShown()
         {
             Program.ErrorFilePath = Path.GetTempFileName();
