@@ -37,15 +37,12 @@ namespace XML_Parsar
                 // when only the file is missing is harmless.
                 Directory.CreateDirectory(_pathString);
             }
-            else
-            { }
 
             try
             {
                 // Exceptions thrown while the main form is being constructed or run are caught and
                 // logged.
-                frmMain MainForm = new frmMain();
-                Application.Run(MainForm);
+                Application.Run(new frmMain());
             }
             catch (Exception e)
             {
