@@ -600,7 +600,7 @@ namespace XML_Parsar
                         // A new Criteria object is added first so that AddCriteria can fill the
                         // entry that was just appended at the end of the list.
                         Criteria.Add(new Criteria());
-                        AddCriteria(node, Criteria[(Criteria.Count - 1)]);
+                        AddCriteria(node, Criteria[Criteria.Count - 1]);
                         break;
                 }
 
@@ -646,7 +646,7 @@ namespace XML_Parsar
                     {
                         case "criteria":
                             Crit.SubCriteria.Add(new Criteria());
-                            AddCriteria(node, Crit.SubCriteria[(Crit.SubCriteria.Count - 1)]);
+                            AddCriteria(node, Crit.SubCriteria[Crit.SubCriteria.Count - 1]);
                             break;
                         case "extend_definition":
                             Crit.ExtendedDefinition.Add(new ExtendedDefinition());
@@ -654,10 +654,10 @@ namespace XML_Parsar
                                 foreach (XmlAttribute attr in node.Attributes)
                                 {
                                     if (attr.Name == "comment")
-                                        Crit.ExtendedDefinition[(Crit.ExtendedDefinition.Count - 1)].Comment =
+                                        Crit.ExtendedDefinition[Crit.ExtendedDefinition.Count - 1].Comment =
                                             attr.Value;
                                     else if (attr.Name == "definition_ref")
-                                        Crit.ExtendedDefinition[(Crit.ExtendedDefinition.Count - 1)].DefinitionRef =
+                                        Crit.ExtendedDefinition[Crit.ExtendedDefinition.Count - 1].DefinitionRef =
                                             attr.Value;
                                 }
                             break;
@@ -667,9 +667,9 @@ namespace XML_Parsar
                                 foreach (XmlAttribute attr in node.Attributes)
                                 {
                                     if (attr.Name == "comment")
-                                        Crit.Criterion[(Crit.Criterion.Count - 1)].Comment = attr.Value;
+                                        Crit.Criterion[Crit.Criterion.Count - 1].Comment = attr.Value;
                                     else if (attr.Name == "test_ref")
-                                        Crit.Criterion[(Crit.Criterion.Count - 1)].TestRef = attr.Value;
+                                        Crit.Criterion[Crit.Criterion.Count - 1].TestRef = attr.Value;
                                 }
                             break;
                     }
